@@ -85,7 +85,7 @@ public static class Program
         var bitis = Nesne<BitisScript>("Bitis", yol[^2] - '0', 0, yol[^1] - '0');
         bitis.gameObject.AddComponent<BoxCollider>();
         var karakter = Nesne<Rigidbody>("Karakter", yol[0] - '0', 1, yol[1] - '0').gameObject.AddComponent<Hareket_Kodu>();
-        karakter.Hiz = 250; // 5 units a second
+        karakter.Hiz = 5; // units a second
         var kamera = Nesne<Kamere_Takip>("BolumGiris", 6, 20, 6);
         kamera.Karakter = karakter.transform;
         kamera.B = 15;

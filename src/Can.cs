@@ -18,6 +18,7 @@ public class Can : MonoBehaviour
     {
 		Best.text = PlayerPrefs.GetInt("Bolum tutucu").ToString();
 		PlayerPrefs.SetInt("can",3); 
+		SesKontrol = PlayerPrefs.GetInt("Ses", 1) == 1;
     }
 	public void Yukle()
 	{

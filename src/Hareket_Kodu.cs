@@ -23,7 +23,7 @@ public class Hareket_Kodu : MonoBehaviour {
 	}
     void Hareket_Et(float YatayEksen, float DikeyEksen)
     {
-        Rigi.velocity = new Vector3(YatayEksen * Time.deltaTime * Hiz, Rigi.velocity.y, DikeyEksen*Time.deltaTime * Hiz);
+        Rigi.velocity = new Vector3(YatayEksen * Hiz, Rigi.velocity.y, DikeyEksen * Hiz);
 
     }
 

@@ -82,7 +82,7 @@ namespace UnityEngine
     public static class PlayerPrefs
     {
         static readonly Dictionary<string, int> degerler = new();
-        public static int GetInt(string key) => degerler.TryGetValue(key, out var d) ? d : 0;
+        public static int GetInt(string key, int defaultValue = 0) => degerler.TryGetValue(key, out var d) ? d : defaultValue;
         public static void SetInt(string key, int value) => degerler[key] = value;
         public static void DeleteAll() => degerler.Clear();
     }

@@ -49,6 +49,8 @@ public class OyunTestleri
         Assert.True(N("SesVar") == null && N("SesYok") != null && PlayerPrefs.GetInt("Ses") == 0);
         Assert.False(Caliyor("GirisMuzigi"));
         Assert.True(Caliyor("Tik"));
+        Basla();
+        Assert.True(N("SesVar") == null && !Caliyor("GirisMuzigi"));
         S("Menu Ses", "bekle 0.02");
         Assert.True(N("SesVar") != null && PlayerPrefs.GetInt("Ses") == 1 && Caliyor("GirisMuzigi"));
     }
