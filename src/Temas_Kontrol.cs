@@ -6,7 +6,6 @@ public class Temas_Kontrol : MonoBehaviour
     void Start()
     {
 
-        int can = PlayerPrefs.GetInt("can");
 
 
     }
@@ -18,7 +17,6 @@ public class Temas_Kontrol : MonoBehaviour
         {
             SceneManager.LoadScene(0);
         }
-        int can = PlayerPrefs.GetInt("can");
 
 
 
