@@ -75,11 +75,11 @@ public class ZamanGerisayim : MonoBehaviour {
         }
         if(KameraHareketZamani >.2f && KameraHareketZamani <KactanKucukse)
         {
-            if(BolumGirisKamera.transform.position.x>Karakter.transform.position.x)
+            if(BolumGirisKamera.transform.position.x>Karakter.position.x)
             {
                 BolumGirisKamera.transform.position -= new Vector3(5, 0, 0) * Time.deltaTime;
             }
-            if (BolumGirisKamera.transform.position.x < Karakter.transform.position.x)
+            if (BolumGirisKamera.transform.position.x < Karakter.position.x)
             {
                 BolumGirisKamera.transform.position += new Vector3(5, 0, 0) * Time.deltaTime;
             }
@@ -96,11 +96,11 @@ public class ZamanGerisayim : MonoBehaviour {
                 BolumGirisKamera.transform.position = v;
             }
 
-            if (BolumGirisKamera.transform.position.z > Karakter.transform.position.z)
+            if (BolumGirisKamera.transform.position.z > Karakter.position.z)
             {
                 BolumGirisKamera.transform.position -= new Vector3(0, 0, 5) * Time.deltaTime;
             }
-            if (BolumGirisKamera.transform.position.z < Karakter.transform.position.z)
+            if (BolumGirisKamera.transform.position.z < Karakter.position.z)
             {
                 BolumGirisKamera.transform.position += new Vector3(0, 0, 5) * Time.deltaTime;
             }
